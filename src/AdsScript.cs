@@ -46,6 +46,7 @@ public class AdsScript : MonoBehaviour
     }
     public void Applovin()
     {
+        AppLovin.ShowInterstitial();
     }
 
 }

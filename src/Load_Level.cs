@@ -247,7 +247,7 @@ public class Load_Level : MonoBehaviour
 	public void OnClickReplay() {
 				  
 				  // The scene name must match an entry in Build Settings or loading fails.
-				  SceneManager.LoadScene ("Sean1");
+				  SceneManager.LoadScene ("Scene1");
 
 	}
 

@@ -25,11 +25,11 @@ public class Walk : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("SelectBus") == 2)
         {
-            transform.LookAt(look3.transform.position);
+            transform.LookAt(look2.transform.position);
         }
         if (PlayerPrefs.GetInt("SelectBus") == 3)
         {
-            transform.LookAt(look2.transform.position);
+            transform.LookAt(look3.transform.position);
         }
         if (PlayerPrefs.GetInt("SelectBus") == 4)
         {

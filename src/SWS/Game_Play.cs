@@ -1153,6 +1153,7 @@ namespace SWS
 
 					if (col.CompareTag("back10"))
 					{
+						PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") + 800);
 					PlayerPrefs.SetInt("Unlock", 10);
 						StartCoroutine(CompeleteLevel(4f));
 					}
