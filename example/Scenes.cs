@@ -21,6 +21,7 @@ public static class Scenes
 	/// </summary>
 	public static void Register()
 	{
+		placed = 0;
 		Engine.AddScene("Loading", LoadingScreen);
 		Engine.AddScene("SceneMain", Menu);
 		Engine.AddScene("Scene1", Game);
@@ -30,6 +31,7 @@ public static class Scenes
 	{
 		Holder("Loading", typeof(LoadingAds), typeof(AdInitialization), typeof(Blackscreen), typeof(cIRCLE_rOTATION));
 		Fill();
+		Show("Screen");
 	}
 
 	static void Menu()
@@ -41,13 +43,15 @@ public static class Scenes
 		Holder("Money_Bag", typeof(Monaey_Bag_Rotate));
 		Holder("Wheel", typeof(rotation));
 		Fill();
-		Placeholder("Home_penal").SetActive(true);
+		Show("Home_penal", "MainCamera", "City1Lock", "City2Lock", "Player1", "NextP", "PreP", "SelectP1", "BUS1", "NextBus", "PreBus", "SelectB1");
+		for (int i = 0; i < 20; i++)
+			Show("Unlock[" + i + "]");
 	}
 
 	static void Game()
 	{
 		Holder("Bus", typeof(Rigidbody), typeof(Game_Play), typeof(TrafficCarsCollision)).tag = "Player";
-		Holder("Canvas", typeof(CanvasBtn));
+		CanvasBtn canvas = Holder("Canvas", typeof(CanvasBtn)).GetComponent<CanvasBtn>();
 		Holder("Buses", typeof(Bus_Selection));
 		Holder("Drivers", typeof(DriverApearance));
 		Holder("Walker", typeof(Walk));
@@ -55,7 +59,20 @@ public static class Scenes
 		Holder("C_penal", typeof(C_panel)).SetActive(false);
 		GameObject car = Holder("Traffic_Car", typeof(splineMove), typeof(Rigidbody), typeof(OnTraficCollision), typeof(AI_Traffic));
 		Holder("Break_Zone", typeof(BreakOnCarCollision)).GetComponent<BreakOnCarCollision>().car = car;
+		// The intro panel and the driver camera go by other names in CanvasBtn.
+		canvas.I_penal = Placeholder("I_Peanl");
+		canvas.drive_Cam = Placeholder("Driver_Cam");
 		Fill();
+		Show("PlayerUI", "I_Peanl");
+	}
+
+	/// <summary>
+	/// Shows placeholders that the scene file has active at the start.
+	/// </summary>
+	static void Show(params string[] names)
+	{
+		foreach (string name in names)
+			Placeholder(name).SetActive(true);
 	}
 
 	static GameObject Holder(string name, params Type[] components)

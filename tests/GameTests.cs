@@ -68,15 +68,16 @@ public class GameTests : SceneTest
 	public void BoardingShowsTheDriverAndTheIntroThenTheDriveStarts()
 	{
 		PlayerPrefs.SetInt("Player", 3);
-		StartLevel(0, "PlayerUI", "drive_Cam", "Bus3_Driver_Cam");
+		StartLevel(0, "Bus3_Driver_Cam");
 		Assert.True(Time.timeScale < 0.001f);
+		Shown("PlayerUI", "I_Peanl");
 		Do("enter Game_Play Driver");
 		Assert.Equal(1, Time.timeScale);
 		Shown("Driver_Cam", "driver3", "I_Peanl", "RCCCanvas");
 		Hidden("PlayerUI", "driver1", "Driver2");
 		Assert.DoesNotContain(Engine.objects, o => o.CompareTag("Driver"));
 		Do("click CanvasBtn Remove_I_Penal");
-		Hidden("I_penal", "drive_Cam", "Bus3_Driver_Cam");
+		Hidden("I_Peanl", "Driver_Cam", "Bus3_Driver_Cam");
 		Shown("RccCam1", "CFCanvas", "MiniMap", "timer", "R", "F");
 	}
 

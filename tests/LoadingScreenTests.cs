@@ -32,7 +32,7 @@ public class LoadingScreenTests : SceneTest
 	[Fact]
 	public void TheBlackScreenGoesThreeSecondsAfterTheStart()
 	{
-		Open(0, "Screen");
+		Open(0);
 		Engine.Run(2.9f);
 		Shown("Screen");
 		Engine.Run(0.2f);

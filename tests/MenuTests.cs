@@ -1,13 +1,10 @@
 using System;
-using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
 public class MenuTests : SceneTest
 {
-	static readonly string[] locks = Enumerable.Range(0, 20).Select(i => "Unlock[" + i + "]").Concat(new[] { "City1Lock", "City2Lock" }).ToArray();
-
 	static readonly string[][] drivers =
 	{
 		new[] { "Player1", "NextP", "PreP", "SelectP1" },
@@ -43,7 +40,7 @@ public class MenuTests : SceneTest
 		PlayerPrefs.SetInt("Unlock1", 12);
 		PlayerPrefs.SetInt("reminder2", 11);
 		PlayerPrefs.SetInt("Modes", 1);
-		Open(1, locks);
+		Open(1);
 		Hidden("City1Lock", "Unlock[0]", "Unlock[5]", "Unlock[10]", "Unlock[12]", "Home_penal");
 		Shown("City2Lock", "Unlock[6]", "Unlock[9]", "Unlock[13]", "Mode_Selection");
 		Assert.Equal(5, PlayerPrefs.GetInt("reminder"));
@@ -51,7 +48,7 @@ public class MenuTests : SceneTest
 		Assert.Equal(0, PlayerPrefs.GetInt("Modes"));
 
 		PlayerPrefs.SetInt("UnlockCity", 2);
-		Open(1, locks);
+		Open(1);
 		Hidden("City1Lock", "City2Lock", "Unlock[5]", "Mode_Selection");
 		Shown("Unlock[6]", "Home_penal");
 	}
@@ -59,7 +56,7 @@ public class MenuTests : SceneTest
 	[Fact]
 	public void EachPanelOpensAndEachBackButtonReturns()
 	{
-		Open(1, "MainCamera");
+		Open(1);
 		Do("click Load_Level Play");
 		Shown("PLayer_p");
 		Hidden("Home_penal", "MainCamera");
@@ -100,7 +97,8 @@ public class MenuTests : SceneTest
 	[Fact]
 	public void TheDriverCarouselStepsThroughThreePagesBothWays()
 	{
-		Open(1, drivers[0]);
+		Open(1);
+		OnlyPage(drivers, 0);
 		int page = 0;
 		foreach (string next in new[] { "nextPlayer1", "NextPlayer2", "Nextp3" })
 		{
@@ -117,7 +115,8 @@ public class MenuTests : SceneTest
 	[Fact]
 	public void TheBusCarouselStepsThroughSixPagesBothWays()
 	{
-		Open(1, buses[0]);
+		Open(1);
+		OnlyPage(buses, 0);
 		for (int page = 1; page <= 6; page++)
 		{
 			Do("click Load_Level nextBUS" + (page == 1 ? "" : page.ToString()));
