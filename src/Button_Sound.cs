@@ -8,9 +8,9 @@ public class Button_Sound : MonoBehaviour {
 	public void SoundPlay()
 	{
 		
-		// Each call adds another AudioSource; the next lines use whichever GetComponent finds
-		// first.
-		gameObject.AddComponent<AudioSource> ();
+		// The first call adds the AudioSource; later calls play through the same one.
+		if (GetComponent<AudioSource> () == null)
+			gameObject.AddComponent<AudioSource> ();
 		GetComponent<AudioSource> ().clip = myclip;
 		GetComponent<AudioSource> ().Play ();
 	

@@ -103,7 +103,8 @@ public class Load_Level : MonoBehaviour
             Mode_Selection.SetActive(true);
             PlayerPrefs.SetInt("Modes", 0);
         }
-		PlayerPrefs.SetInt ("SoundCheck", 1);
+		if (PlayerPrefs.GetInt ("SoundCheck") == 0)
+			PlayerPrefs.SetInt ("SoundCheck", 1);
 		// Time.timeScale survives scene loads, and a failed level leaves it at 0. Without this
 		// reset, the one-second wait in Loadding would never finish.
 		Time.timeScale = 1;

@@ -91,6 +91,11 @@ namespace UnityEngine
 			Step(routine);
 		}
 
+		internal static void StopCoroutines(MonoBehaviour owner)
+		{
+			routines.RemoveAll(r => r.owner == owner);
+		}
+
 		static void Step(Routine routine)
 		{
 			if (routine.steps.MoveNext())

@@ -139,6 +139,11 @@ namespace UnityEngine
 			Receive(methodName, null);
 		}
 
+		public void StopAllCoroutines()
+		{
+			Engine.StopCoroutines(this);
+		}
+
 		internal bool Receive(string methodName, object value)
 		{
 			MethodInfo method = GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);

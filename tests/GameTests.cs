@@ -60,7 +60,13 @@ public class GameTests : SceneTest
 			Transform walker = Find("Walker").transform;
 			Vector3 look = Find("look" + bus).transform.position;
 			Assert.Equal(Quaternion.LookRotation(look - walker.position).eulerAngles.y, walker.rotation.eulerAngles.y, 3);
-			Assert.Equal(Find("Bus").transform.position, Find("cam").transform.position);
+			Transform body = Find("Bus").transform, cam = Find("cam").transform;
+			float z = cam.position.z;
+			body.Translate(Vector3.forward);
+			Frame();
+			Assert.NotEqual(body.position, cam.position);
+			Assert.Equal(z + 1, cam.position.z, 3);
+			Assert.Equal(Quaternion.LookRotation(body.position - cam.position), cam.rotation);
 		}
 	}
 
@@ -224,6 +230,11 @@ public class GameTests : SceneTest
 		float stopped = car.position.z;
 		Do("exit BreakOnCarCollision Player");
 		Assert.False(BreakOnCarCollision.isCarStop);
+		Engine.Run(5);
+		Do("enter BreakOnCarCollision Player");
+		Engine.Run(5.1f);
+		Assert.Equal(stopped, car.position.z);
+		Do("exit BreakOnCarCollision Player");
 		Engine.Run(9.9f);
 		Assert.Equal(stopped, car.position.z);
 		Engine.Run(0.2f);

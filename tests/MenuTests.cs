@@ -211,10 +211,18 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void SoundTurnsOffAndOn()
+	public void SoundTurnsOffAndOnAndStaysOffInTheNextScenes()
 	{
 		Open(1);
 		SwitchSound("Load_Level");
+		Do("click Load_Level SoundOf");
+		foreach (int scene in new[] { 2, 1 })
+		{
+			Open(scene);
+			Assert.Equal(0, AudioListener.volume);
+			Shown("SoundOff");
+			Hidden("SoundOn");
+		}
 	}
 
 	[Fact]

@@ -27,6 +27,7 @@ public class BreakOnCarCollision : MonoBehaviour
 		{
 				if (other.tag == "Player") 
 				{
+				StopAllCoroutines ();
 				car.gameObject.GetComponent<splineMove> ().Pause(0);
 				isCarStop = true;
 				car.gameObject.GetComponent<splineMove> ().Pause (0);
@@ -35,7 +36,8 @@ public class BreakOnCarCollision : MonoBehaviour
 
 
 		/// <summary>
-		/// The flag clears at once on exit, but the car resumes only ten seconds later.
+		/// The flag clears at once on exit, but the car resumes only ten seconds later; entering
+		/// again first cancels that.
 		/// </summary>
 		IEnumerator OnTriggerExit(Collider other)
 		{

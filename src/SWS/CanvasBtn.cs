@@ -65,9 +65,10 @@ public class CanvasBtn : MonoBehaviour {
 			// Near-zero rather than zero time holds play behind the intro panel; Remove_I_Penal
 			// and OnResume restore 1.
 			Time.timeScale = 0.00001f;
-			// SoundCheck is reset to 1 on every start, so sound begins on; 1 means on, 2 means
-			// off.
-			PlayerPrefs.SetInt ("SoundCheck",1);
+			// SoundCheck starts at 1 when it was never saved, so sound begins on; 1 means on, 2
+			// means off.
+			if (PlayerPrefs.GetInt ("SoundCheck") == 0)
+				PlayerPrefs.SetInt ("SoundCheck",1);
 
 			F_light.SetActive (false);
 

@@ -1970,7 +1970,7 @@ namespace SWS
                   if (col.CompareTag("back20"))
                   {
                       PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") + 800);
-                      PlayerPrefs.SetInt("Unlock", 19);
+                      PlayerPrefs.SetInt("Unlock1", 19);
                       pessengerCam2.SetActive(true);
                       StartCoroutine(CompeleteLevel(5f));
 
