@@ -79,7 +79,7 @@ public class Load_Level : MonoBehaviour
     /// The first Unlock range starts at index 0. As a field it counts up only once per instance.
     /// </summary>
     int s,u,a=0;
-    int flag, flag2;
+    int reminder, reminder2;
     public float Coin;
     
 	/// <summary>
@@ -123,8 +123,8 @@ public class Load_Level : MonoBehaviour
 
         }
 
-        flag = PlayerPrefs.GetInt("reminder");
-        flag2 = PlayerPrefs.GetInt("reminder2");
+        reminder = PlayerPrefs.GetInt("reminder");
+        reminder2 = PlayerPrefs.GetInt("reminder2");
         Debug.Log(PlayerPrefs.GetInt("test") + " test ans");
         Debug.Log(PlayerPrefs.GetInt("Unlock") + " unlock ans");
         Debug.Log(PlayerPrefs.GetInt("reminder") + " reminder ans");
@@ -146,34 +146,34 @@ public class Load_Level : MonoBehaviour
         u = PlayerPrefs.GetInt("Unlock");
         s = PlayerPrefs.GetInt("Unlock1");
         // Keep the larger of the stored high-water mark and the current progress, so hidden locks
-        // stay hidden even if Unlock drops. Example: reminder 3 and Unlock 5 give flag 5, which
-        // hides Unlock[0] through Unlock[5].
-        if (flag <= u)
+        // stay hidden even if Unlock drops. Example: reminder 3 and Unlock 5 give reminder 5,
+        // which hides Unlock[0] through Unlock[5].
+        if (reminder <= u)
         {
-            flag = u;
+            reminder = u;
         }
         // The range is inclusive, so Unlock[0] is hidden even on a fresh install. Unlock must hold
-        // at least flag + 1 entries or this throws.
-        while (a <= flag)
+        // at least reminder + 1 entries or this throws.
+        while (a <= reminder)
         {
             Unlock[a].SetActive(false);
 	        ++a;
         }
-        if (flag2 <= s)
+        if (reminder2 <= s)
         {
-            flag2 = s;
+            reminder2 = s;
         }
-	    // Runs only when flag2 is 10 or more. Example: flag2 12 hides Unlock[10], Unlock[11] and
-	    // Unlock[12].
-	    while (c <= flag2)
+	    // Runs only when reminder2 is 10 or more. Example: reminder2 12 hides Unlock[10],
+	    // Unlock[11] and Unlock[12].
+	    while (c <= reminder2)
 	    {
 		    Unlock[c].SetActive(false);
 	        ++c;
 	    }
 	   
         // Save the high-water marks so the next Start begins from them.
-        PlayerPrefs.SetInt("reminder", flag);
-        PlayerPrefs.SetInt("reminder2", flag2);
+        PlayerPrefs.SetInt("reminder", reminder);
+        PlayerPrefs.SetInt("reminder2", reminder2);
     }
 
 
@@ -294,14 +294,13 @@ public class Load_Level : MonoBehaviour
 	}
 
 		/// <summary>
-		/// The parameter hides the field flag. Here it is only the level number passed on to the
-		/// game scene.
+		/// level is the zero-based level index passed on to the game scene.
 		/// </summary>
-		public void Select(int flag)
+		public void Select(int level)
 	{
         Advertisement.Show();
 
-        PlayerPrefs.SetInt("Level", flag);	
+        PlayerPrefs.SetInt("Level", level);	
 		// Started by name, so renaming Loadding breaks this call without a compile error.
 		StartCoroutine ("Loadding");
 
