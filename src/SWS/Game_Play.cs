@@ -108,8 +108,7 @@ namespace SWS
 		public float Coin;
 		public GameObject etc;
 		public Slider sliderhealth;
-        private int s;
-        private int flag;
+        private int level;
 
         private void Awake(){
 		}
@@ -160,174 +159,174 @@ namespace SWS
             // Zero-based level index: 0 is level 1 and 19 is level 20. Each block below uses the
             // same index for starting_Point and the matching Level_N array, and sets that level's
             // countdown in seconds.
-            flag=PlayerPrefs.GetInt("Level");
-            Debug.Log("Level Activated"+flag);
+            level=PlayerPrefs.GetInt("Level");
+            Debug.Log("Level Activated"+level);
 
-            if (flag==0) {
+            if (level==0) {
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 127;
                 Debug.Log("Level1 Is activated");
                 Level_1[0].SetActive (true);
                     }
-            if (flag==1) {
+            if (level==1) {
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 100;
                 Time.timeScale = 1;
                 Level_2[0].SetActive (true);
             }
-            if (flag==2) {
+            if (level==2) {
               Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 130;
                 Time.timeScale = 1;
                 Level_3[0].SetActive (true);
              }
-            if (flag==3) {
+            if (level==3) {
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 130;
                 Time.timeScale = 1;
                 Level_4[0].SetActive (true);
              }
-            if (flag==4) {
+            if (level==4) {
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 130;
                 Time.timeScale = 1;
                 Level_5[0].SetActive (true);
             }
-            if (flag==5) {
+            if (level==5) {
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 170;
                 Time.timeScale = 1;  
                 Level_6[0].SetActive (true);
             }
-			if(flag==6){
+			if(level==6){
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 180;
                 Time.timeScale = 1;
 				Level_7[0].SetActive (true);
 			}
-			if(flag==7){
+			if(level==7){
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 130;
                 Time.timeScale = 1;
 				Level_8[0].SetActive (true);
 			}
-			if(flag==8){
+			if(level==8){
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 180;
                 Time.timeScale = 1;
 				Level_9[0].SetActive (true);
 			}
-			if(flag==9){
+			if(level==9){
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 150;
                 Time.timeScale = 1;
 				Level_10[0].SetActive (true);
 			}
-			if(flag==10){
+			if(level==10){
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 100;
                 Time.timeScale = 1;
 				Level_11[0].SetActive (true);
 			}
-			if(flag==11){
+			if(level==11){
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 100;
                 Time.timeScale = 1;
 				Level_12[0].SetActive (true);
 			}
-			if(flag==12){
+			if(level==12){
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 150;
                 Time.timeScale = 1;
 				Level_13[0].SetActive (true);
 			}
-			if(flag==13){
+			if(level==13){
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 150;
                 Time.timeScale = 1;
 				Level_14[0].SetActive (true);
 			}
-			if(flag==14){
+			if(level==14){
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 170;
                 Time.timeScale = 1;
 				Level_15[0].SetActive (true);
 			}
-			if(flag==15){
+			if(level==15){
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 170;
                 Time.timeScale = 1;
 				Level_16[0].SetActive (true);
 			}
-			if(flag==16){
+			if(level==16){
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 170;
                 Time.timeScale = 1;
 				Level_17[0].SetActive (true);
 			}
-			if(flag==17){
+			if(level==17){
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 130;
                 Time.timeScale = 1;
 				Level_18[0].SetActive (true);
 			}
-			if(flag==18){
+			if(level==18){
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 150;
                 Time.timeScale = 1;
 				Level_19[0].SetActive (true);
 			}
-            if (flag == 19)
+            if (level == 19)
             {
                 Start_Cam.SetActive(true);
-                transform.position = starting_Point[flag].transform.position;
-                transform.rotation = starting_Point[flag].transform.rotation;
+                transform.position = starting_Point[level].transform.position;
+                transform.rotation = starting_Point[level].transform.rotation;
                 timer = 200;
                 Time.timeScale = 1;
                 Level_20[0].SetActive(true);
             }
 
-            // Runs for every index, including values no block above matched. flag therefore has to
+            // Runs for every index, including values no block above matched. level therefore has to
             // stay within Levels' length.
-            Levels [flag].active = true;
+            Levels [level].active = true;
 			
 	    }
 		
