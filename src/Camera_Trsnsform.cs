@@ -17,7 +17,7 @@ public class Camera_Trsnsform : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		cam.GetComponent<Camera>().transform.position = Target.transform.position + offset;
+		cam.transform.position = Target.transform.position + offset;
 		cam.transform.LookAt(Target.transform.position);
 	
 	}

@@ -688,7 +688,7 @@ public class Load_Level : MonoBehaviour
         Player1.SetActive(true);
         NextP.SetActive(true);
         PreP.SetActive(true);
-        SelectP1.SetActive (SelectP1);
+        SelectP1.SetActive (true);
 
     }
 

@@ -22,11 +22,6 @@ namespace UnityEngine
 			obj.destroyed = true;
 			Engine.objects.Remove(obj as GameObject);
 		}
-
-		public static implicit operator bool(Object obj)
-		{
-			return !ReferenceEquals(obj, null) && !obj.destroyed;
-		}
 	}
 
 	public class GameObject : Object
@@ -41,8 +36,6 @@ namespace UnityEngine
 			transform = AddComponent<Transform>();
 			Engine.objects.Add(this);
 		}
-
-		public GameObject gameObject { get { return this; } }
 
 		public bool activeSelf { get; private set; } = true;
 

@@ -28,9 +28,9 @@ public class BreakOnCarCollision : MonoBehaviour
 				if (other.tag == "Player") 
 				{
 				StopAllCoroutines ();
-				car.gameObject.GetComponent<splineMove> ().Pause(0);
+				car.GetComponent<splineMove> ().Pause(0);
 				isCarStop = true;
-				car.gameObject.GetComponent<splineMove> ().Pause (0);
+				car.GetComponent<splineMove> ().Pause (0);
 				} 
 		}
 
@@ -45,7 +45,7 @@ public class BreakOnCarCollision : MonoBehaviour
 				{
 				isCarStop = false;
 				yield return new WaitForSeconds (10);
-					car.gameObject.GetComponent<splineMove> ().Resume ();
+					car.GetComponent<splineMove> ().Resume ();
 				} 
 		}
 }
