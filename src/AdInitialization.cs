@@ -15,7 +15,7 @@ public class AdInitialization : MonoBehaviour
         // setup.
         if (PlayerPrefs.GetInt("ADSUNLOCK") == 0)
         {
-            HeyzapAds.Start("YOUR_HEYZAP_PUBLISHER_ID", 0);
+            HeyzapAds.Start("YOUR_HEYZAP_PUBLISHER_ID", HeyzapAds.FLAG_NO_OPTIONS);
 
             HZInterstitialAd.Fetch();
 

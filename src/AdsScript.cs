@@ -13,7 +13,7 @@ public class AdsScript : MonoBehaviour
     {
         Advertisement.Initialize("YOUR_OTHER_UNITY_ADS_GAME_ID");
         // global:: is needed because the method named Heyzap in this class hides the namespace.
-        global::Heyzap.HeyzapAds.Start("YOUR_OTHER_HEYZAP_PUBLISHER_ID", 0);
+        global::Heyzap.HeyzapAds.Start("YOUR_OTHER_HEYZAP_PUBLISHER_ID", global::Heyzap.HeyzapAds.FLAG_NO_OPTIONS);
         global::Heyzap.HZInterstitialAd.Fetch();
         StartAppWrapper.init();
         StartAppWrapper.loadAd();

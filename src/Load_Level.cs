@@ -92,7 +92,7 @@ public class Load_Level : MonoBehaviour
     void Start()
 	{  
         Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID");
-        Heyzap.HeyzapAds.start("YOUR_HEYZAP_PUBLISHER_ID", 0);
+        Heyzap.HeyzapAds.start("YOUR_HEYZAP_PUBLISHER_ID", Heyzap.HeyzapAds.FLAG_NO_OPTIONS);
         Heyzap.HZVideoAd.fetch();
         Heyzap.HZInterstitialAd.fetch();
         // One-shot flag. When set, the menu opens on mode selection instead of home, then clears

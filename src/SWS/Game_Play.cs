@@ -122,7 +122,7 @@ namespace SWS
             // Heyzap is started here and video and interstitial ads are fetched up front, so
             // HZVideoAd.isAvailable can already be true when CompeleteLevel checks it at the end
             // of the level.
-            HeyzapAds.start ("YOUR_HEYZAP_PUBLISHER_ID", 0);
+            HeyzapAds.start ("YOUR_HEYZAP_PUBLISHER_ID", HeyzapAds.FLAG_NO_OPTIONS);
 			HZVideoAd.fetch();
 
 			HZInterstitialAd.fetch();
